@@ -1,0 +1,86 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class TimerScript : MonoBehaviour
+{
+    private float timeRemaining;
+    public Text CounterText;
+    public float minutes;
+    public float seconds;
+    public GameObject LevelFailed;
+    public GameObject HeyZap;
+    public GameObject Panel;
+
+    private float Tim;
+
+    bool IsPanel = false;
+
+    bool cnr = true;
+
+    private void Start()
+    {
+        Panel.SetActive(false);
+        cnr = true;
+        // Replaces any Text assigned in the Inspector, so this object needs its own Text
+        // component.
+        CounterText = GetComponent<Text>();
+        // Levels other than 1 to 5 leave timeRemaining at 0, so the level fails on the first frame
+        // unless levels.shownow is true.
+        if ((PlayerPrefs.GetInt("levelnumb") == 1) || (PlayerPrefs.GetInt("levelnumb") == 2))
+        {
+            timeRemaining = 70.0f;
+        }
+        else if (PlayerPrefs.GetInt("levelnumb") == 3)
+        {
+            timeRemaining = 100.0f;
+        }
+        else if ((PlayerPrefs.GetInt("levelnumb") == 4) || (PlayerPrefs.GetInt("levelnumb") == 5))
+        {
+            timeRemaining = 160.0f;
+        }
+        LevelFailed.SetActive(false);
+    }
+
+    private void Update()
+    {
+        if (shoot.Wrong1 || shootFeature.FeatureWrong)
+        {
+            if (IsPanel == false)
+            {
+                Panel.SetActive(true);
+                print("yyyyyyyyyyyyyyyyyyyyyyyyyyyyy");
+                IsPanel = true;
+            }
+            LevelFailed.SetActive(true);
+            if (cnr)
+            {
+                AdsManager.Instance.ShowHeyzappadd();
+                cnr = false;
+            }
+        }
+        // The countdown keeps running after a wrong shot, so both failure paths can fire; cnr
+        // makes the ad show only once between them.
+        timeRemaining -= Time.deltaTime;
+        if (timeRemaining > 1f)
+        {
+            // Only whole seconds are shown, with minutes as entered in the Inspector, e.g. minutes
+            // 0 and 65.4 seconds left show "00:65".
+            CounterText.text = minutes.ToString("00") + ":" + timeRemaining.ToString("00");
+        }
+        else if ((timeRemaining < 1f) && levels.shownow == false)
+        {
+            LevelFailed.SetActive(true);
+
+            if (cnr)
+            {
+                AdsManager.Instance.ShowHeyzappadd();
+                cnr = false;
+            }
+        }
+    }
+
+    public void WrongShoot()
+    {
+        Panel.SetActive(false);
+    }
+}

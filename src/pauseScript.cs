@@ -1,0 +1,30 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Pause menu toggle, driven from the pause button; Start hides the canvas so a scene always opens
+/// unpaused.
+/// </summary>
+public class pauseScript : MonoBehaviour {
+
+	public GameObject CanvasPause;
+	bool pauseButton=true;
+	void Start () {
+		CanvasPause.SetActive (false);
+	}
+	/// <summary>
+	/// First call freezes time, shows the menu and an ad. A second call restores time but leaves
+	/// the menu visible.
+	/// </summary>
+	public void pause(){
+		if (pauseButton) {
+			Time.timeScale = 0;
+			pauseButton = false;
+			CanvasPause.SetActive (true);
+			AdsManager.Instance.ShowUnityAdd ();
+		} else {
+			Time.timeScale = 1;
+			pauseButton = true;
+		}
+	}
+}
