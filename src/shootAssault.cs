@@ -305,7 +305,7 @@ public class shootAssault : MonoBehaviour {
 						GameObject impact5 = (GameObject)Instantiate (Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
 						impact5.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag("Bird5").GetComponent<PathFollowerr>().Damage(damages);
-						GameObject.FindGameObjectWithTag("Birdoof5").SetActive(false);
+						GameObject.FindGameObjectWithTag("Birdoff5").SetActive(false);
 						Destroy(GameObject.FindGameObjectWithTag("Bird5"), 2.5f);
 						levels.counter = levels.counter + 1;
 					}
@@ -337,7 +337,7 @@ public class shootAssault : MonoBehaviour {
 						GameObject impact6 = (GameObject)Instantiate (Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
 						impact6.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag("Bird6").GetComponent<PathFollowerr>().Damage(damages);
-						GameObject.FindGameObjectWithTag("Birdoof6").SetActive(false);
+						GameObject.FindGameObjectWithTag("Birdoff6").SetActive(false);
 						Destroy(GameObject.FindGameObjectWithTag("Bird6"), 2.5f);
 						levels.counter = levels.counter + 1;
 
@@ -370,7 +370,7 @@ public class shootAssault : MonoBehaviour {
 						GameObject impact7 = (GameObject)Instantiate (Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
 						impact7.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag("Bird7").GetComponent<PathFollowerr>().Damage(damages);
-						GameObject.FindGameObjectWithTag("Birdoof7").SetActive(false);
+						GameObject.FindGameObjectWithTag("Birdoff7").SetActive(false);
 						Destroy(GameObject.FindGameObjectWithTag("Bird7"), 2.5f);
 						levels.counter = levels.counter + 1;
 
