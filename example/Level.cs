@@ -53,6 +53,7 @@ public class Level
         bullet.AddComponent<Movement>();
         bullet.AddComponent<TestDamage>();
         GameObject effect = Host.Prefab("HitEffect");
+        effect.tag = "HitEffect";
         effect.AddComponent<TestDamage>();
 
         level.Rifle = rifle == "assault" ? player.AddComponent<shootAssault>()
@@ -68,6 +69,22 @@ public class Level
             Fill(level.Rifle, shown, Part(player, shown, Vector3.zero));
         level.TouchButton = (Action)Delegate.CreateDelegate(typeof(Action), level.Rifle, "OnButtonControl");
         return level;
+    }
+
+    /// <summary>The player: aims pos at the first live animal body that the crosshair reaches unhidden, and touches the fire button.</summary>
+    public void AimAndShoot()
+    {
+        for (int n = 1; n <= 10; n++)
+        {
+            GameObject body = GameObject.FindGameObjectWithTag("Bird" + n + "Body");
+            if (body == null || GameObject.FindGameObjectWithTag("Birdoff" + n) == null) continue;
+            Pos.LookAt(body.transform.position);
+            if (Physics.Raycast(new Ray(Pos.position, Pos.forward), out RaycastHit hit, 10000f) && hit.collider.gameObject == body)
+            {
+                TouchButton();
+                return;
+            }
+        }
     }
 
     /// <summary>

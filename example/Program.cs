@@ -17,7 +17,7 @@ Level scene = Level.Build(rifle);
 
 for (int frame = 1; frame <= 60 * 200; frame++)
 {
-    AimAndShoot();
+    scene.AimAndShoot();
     Host.Step(1f / 60f);
     bool home = Host.LoadedLevel == 0, done = home || scene.Next.activeSelf || scene.LevelFailed.activeSelf;
     if (frame % 60 == 0 || done) Screen();
@@ -30,22 +30,6 @@ for (int frame = 1; frame <= 60 * 200; frame++)
     }
     else if (scene.LevelFailed.activeSelf) Console.WriteLine("Outcome: LevelFailed");
     if (done) break;
-}
-
-// Aims pos at the first live animal body that the crosshair can reach unhidden, and touches the fire button.
-void AimAndShoot()
-{
-    for (int n = 1; n <= 10; n++)
-    {
-        GameObject body = GameObject.FindGameObjectWithTag("Bird" + n + "Body");
-        if (body == null || GameObject.FindGameObjectWithTag("Birdoff" + n) == null) continue;
-        scene.Pos.LookAt(body.transform.position);
-        if (Physics.Raycast(new Ray(scene.Pos.position, scene.Pos.forward), out RaycastHit hit, 10000f) && hit.collider.gameObject == body)
-        {
-            scene.TouchButton();
-            return;
-        }
-    }
 }
 
 void Screen()

@@ -37,6 +37,26 @@ public abstract class GameTest
         for (float t = 0f; t < seconds - 1e-4f; t += 1f / 60f) Host.Step(1f / 60f);
     }
 
+    /// <summary>Aims the rifle at the tagged object and touches the fire button; the shot goes off in the frame stepped.</summary>
+    protected static void Shoot(Level scene, string tag)
+    {
+        scene.Pos.LookAt(Tagged(tag).transform.position);
+        scene.TouchButton();
+        Host.Step(1f / 60f);
+    }
+
+    /// <summary>The player of the example, for at most the given seconds or until done says so.</summary>
+    protected static void Play(Level scene, float seconds, System.Func<bool> done)
+    {
+        float t = 0f;
+        do
+        {
+            scene.AimAndShoot();
+            Host.Step(1f / 60f);
+            t += 1f / 60f;
+        } while (t < seconds && !done());
+    }
+
     protected static GameObject Tagged(string tag) { return GameObject.FindGameObjectWithTag(tag); }
 
     /// <summary>How many printed lines hold the text, as ads print through Debug.Log.</summary>
