@@ -52,6 +52,9 @@ public class TimerScriptTests : GameTest
         Host.Step(1f / 60f);
 
         Assert.True(shoot.Wrong1);
+        Assert.Null(Tagged("Wrong1off"));
+        Assert.Equal(1, levels.counter);
+        Assert.Equal(3, levels.Deer);
         Assert.True(scene.Panel.activeSelf);
         Assert.True(scene.LevelFailed.activeSelf);
         scene.Timer.WrongShoot();
