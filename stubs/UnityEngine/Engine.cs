@@ -136,9 +136,8 @@ namespace UnityEngine
 
     public class AudioSource : Behaviour
     {
-        public bool isPlaying { get; private set; }
-
-        public void Play() { isPlaying = true; }
+        /// <summary>No sound device: nothing is played.</summary>
+        public void Play() { }
     }
 
     public class Animator : Behaviour

@@ -22,7 +22,7 @@ namespace UnityEngine
         static bool loadPending;
 
         /// <summary>Frames stepped since the start.</summary>
-        public static int Frame { get; private set; }
+        internal static int Frame { get; private set; }
 
         /// <summary>The level that Application.LoadLevel asked for last, -1 before any.</summary>
         public static int LoadedLevel { get; private set; } = -1;
