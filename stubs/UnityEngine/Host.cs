@@ -121,10 +121,13 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>The enabled scripts on active objects of the scene.</summary>
-        static IEnumerable<MonoBehaviour> Scripts()
+        /// <summary>The components of that type on active objects of the scene.</summary>
+        internal static List<T> Active<T>() where T : Component
         {
-            return All().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<MonoBehaviour>().ToList()).Where(s => s.enabled);
+            return All().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
         }
+
+        /// <summary>The enabled scripts on active objects of the scene.</summary>
+        static IEnumerable<MonoBehaviour> Scripts() { return Active<MonoBehaviour>().Where(s => s.enabled); }
     }
 }

@@ -75,17 +75,12 @@ namespace UnityEngine
 
         public static Vector3 gravity = defaultGravity;
 
-        static List<T> Active<T>() where T : Component
-        {
-            return Host.All().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
-        }
-
         /// <summary>The nearest active collider that the ray enters within maxDistance.</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = new RaycastHit();
             float nearest = float.MaxValue;
-            foreach (Collider c in Active<Collider>())
+            foreach (Collider c in Host.Active<Collider>())
             {
                 Vector3 center = c.transform.position;
                 Vector3 offset = ray.origin - center;
@@ -111,14 +106,14 @@ namespace UnityEngine
         /// </summary>
         internal static void Simulate(float dt)
         {
-            List<Collider> colliders = Active<Collider>();
+            List<Collider> colliders = Host.Active<Collider>();
             foreach (Collider c in colliders)
                 if (!c.placed)
                 {
                     c.lastPosition = c.transform.position;
                     c.placed = true;
                 }
-            foreach (Rigidbody body in Active<Rigidbody>())
+            foreach (Rigidbody body in Host.Active<Rigidbody>())
             {
                 if (body.useGravity) body.velocity += gravity * dt;
                 body.transform.position += body.velocity * dt;
