@@ -25,8 +25,7 @@ public class playButton : MonoBehaviour {
 	}
 	public void Reload(){
 		print("Reloadddddd");
-		// Scene index 2 is loaded for both Reload and restart, so the two buttons differ only in
-		// resetting timeScale.
+		// Scene index 2 is loaded for both Reload and restart.
 		Application.LoadLevel (2);
 		Time.timeScale = 1;
 	}
@@ -35,11 +34,12 @@ public class playButton : MonoBehaviour {
 		Time.timeScale = 1;
 	}
 	/// <summary>
-	/// Unlike Reload this leaves Time.timeScale as it was, so calling it while paused carries a
-	/// frozen clock into the reloaded scene.
+	/// Like Reload it restores Time.timeScale, so calling it while paused does not carry a frozen
+	/// clock into the reloaded scene.
 	/// </summary>
 	public void restart(){
 		Application.LoadLevel (2);
+		Time.timeScale = 1;
 	}
 	/// <summary>
 	/// Sets AdsManager.IsMain after starting the load of scene 1; timeScale is not restored here.

@@ -37,7 +37,7 @@ public class MenuTests : GameTest
         Time.timeScale = 0f;
         buttons.restart();
         Assert.Equal(2, Host.LoadedLevel);
-        Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(1f, Time.timeScale);
         buttons.HomeClick();
         Assert.Equal(0, Host.LoadedLevel);
         Assert.Equal(1f, Time.timeScale);
