@@ -13,11 +13,12 @@ public class pauseScript : MonoBehaviour {
 		CanvasPause.SetActive (false);
 	}
 	/// <summary>
-	/// First call freezes time, shows the menu and an ad. A second call restores time but leaves
-	/// the menu visible.
+	/// A call while the menu is hidden (the first one, or after the menu's Play button hid it)
+	/// freezes time, shows the menu and an ad. A second call restores time but leaves the menu
+	/// visible.
 	/// </summary>
 	public void pause(){
-		if (pauseButton) {
+		if (pauseButton || !CanvasPause.activeSelf) {
 			Time.timeScale = 0;
 			pauseButton = false;
 			CanvasPause.SetActive (true);

@@ -6,14 +6,21 @@ public class MenuTests : GameTest
     const string StorePage = "https://play.google.com/store/apps/details?id=com.example.huntinggame";
 
     [Fact]
-    public void Pause_freezes_time_shows_the_menu_and_an_ad_and_a_second_press_resumes()
+    public void Pause_freezes_time_shows_the_menu_and_an_ad_and_the_Play_button_or_a_second_press_resumes()
     {
         new GameObject("AdsManager").AddComponent<AdsManager>();
         var pause = new GameObject("Pause").AddComponent<pauseScript>();
         pause.CanvasPause = new GameObject("CanvasPause");
+        var buttons = new GameObject("Buttons").AddComponent<playButton>();
+        buttons.canvasPause = pause.CanvasPause;
         Host.Step(1f / 60f);
         Assert.False(pause.CanvasPause.activeSelf);
 
+        pause.pause();
+        Assert.Equal(0f, Time.timeScale);
+        Assert.True(pause.CanvasPause.activeSelf);
+        buttons.playButon();
+        Assert.Equal(1f, Time.timeScale);
         pause.pause();
         Assert.Equal(0f, Time.timeScale);
         Assert.True(pause.CanvasPause.activeSelf);
@@ -21,7 +28,7 @@ public class MenuTests : GameTest
 
         Assert.Equal(1f, Time.timeScale);
         Assert.True(pause.CanvasPause.activeSelf);
-        Assert.Equal(1, Printed("Unity Ads: ad shown"));
+        Assert.Equal(2, Printed("Unity Ads: ad shown"));
     }
 
     [Fact]
