@@ -38,9 +38,9 @@ public class SoundScript : MonoBehaviour
         }
         else
         {
-            // "Soundkey" is separate from "SoundOnOrOff". On first run it saves 0 but leaves the
-            // pause state unchanged.
-            PlayerPrefs.SetInt("Soundkey", 0);
+            // "Soundkey" is separate from "SoundOnOrOff". On first run it leaves the pause state
+            // unchanged and saves 1, sound on, for later launches.
+            PlayerPrefs.SetInt("Soundkey", 1);
         }
 
     }

@@ -39,26 +39,26 @@ public class SoundTests : GameTest
     }
 
     [Fact]
-    public void Soundkey_is_applied_at_start_toggled_by_its_button_and_one_SoundScript_outlives_loads()
+    public void Soundkey_is_on_after_the_first_run_applied_at_start_toggled_by_its_button_and_one_SoundScript_outlives_loads()
     {
         var first = new GameObject("Sound").AddComponent<SoundScript>();
-        Assert.Equal(0, PlayerPrefs.GetInt("Soundkey"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Soundkey"));
         Assert.False(AudioListener.pause);
         var button = new GameObject("SoundButton").AddComponent<newSound>();
-        Assert.True(AudioListener.pause);
+        Assert.False(AudioListener.pause);
 
+        button.Soundonoff();
+        Assert.True(AudioListener.pause);
+        Assert.Equal(0, PlayerPrefs.GetInt("Soundkey"));
         button.Soundonoff();
         Assert.False(AudioListener.pause);
         Assert.Equal(1, PlayerPrefs.GetInt("Soundkey"));
-        button.Soundonoff();
-        Assert.True(AudioListener.pause);
-        Assert.Equal(0, PlayerPrefs.GetInt("Soundkey"));
 
         Application.LoadLevel(2);
         Host.Step(1f / 60f);
-        PlayerPrefs.SetInt("Soundkey", 1);
+        PlayerPrefs.SetInt("Soundkey", 0);
         var second = new GameObject("Sound").AddComponent<SoundScript>();
-        Assert.False(AudioListener.pause);
+        Assert.True(AudioListener.pause);
         Host.Step(1f / 60f);
         Assert.True(second == null);
         Assert.True(first != null);
