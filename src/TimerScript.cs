@@ -63,9 +63,11 @@ public class TimerScript : MonoBehaviour
         timeRemaining -= Time.deltaTime;
         if (timeRemaining > 1f)
         {
-            // Only whole seconds are shown, with minutes as entered in the Inspector, e.g. minutes
-            // 0 and 65.4 seconds left show "00:65".
-            CounterText.text = minutes.ToString("00") + ":" + timeRemaining.ToString("00");
+            // The time left in whole minutes and seconds, e.g. 65.4 seconds left show "01:05".
+            int left = Mathf.RoundToInt(timeRemaining);
+            minutes = left / 60;
+            seconds = left % 60;
+            CounterText.text = minutes.ToString("00") + ":" + seconds.ToString("00");
         }
         else if ((timeRemaining < 1f) && levels.shownow == false)
         {

@@ -8,7 +8,7 @@ public class TimerScriptTests : GameTest
     {
         Level scene = Scene(1, 1);
         Seconds(1f);
-        Assert.Equal("00:69", scene.Timer.CounterText.text);
+        Assert.Equal("01:09", scene.Timer.CounterText.text);
         Assert.False(scene.LevelFailed.activeSelf);
 
         Seconds(68.9f);
@@ -18,9 +18,9 @@ public class TimerScriptTests : GameTest
     }
 
     [Theory]
-    [InlineData(2, "00:70")]
-    [InlineData(3, "00:100")]
-    [InlineData(5, "00:160")]
+    [InlineData(2, "01:10")]
+    [InlineData(3, "01:40")]
+    [InlineData(5, "02:40")]
     public void The_countdown_starts_from_the_levels_time(int level, string label)
     {
         Level scene = Scene(1, level);

@@ -18,6 +18,12 @@ namespace UnityEngine
         public static float timeScale = 1f;
     }
 
+    public static class Mathf
+    {
+        /// <summary>The nearest whole number, an even one at .5.</summary>
+        public static int RoundToInt(float f) { return (int)Math.Round(f); }
+    }
+
     public enum KeyCode
     {
         None,
