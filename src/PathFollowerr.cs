@@ -134,7 +134,7 @@ public class PathFollowerr : MonoBehaviour
                 if (path[i] != null)
                 {
 
-                    Gizmos.DrawLine(path[currentPos].position, path[i].position);
+                    Gizmos.DrawLine(path[i].position, path[i + 1].position);
                 }
             }
         }
