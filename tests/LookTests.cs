@@ -29,7 +29,7 @@ public class LookTests : GameTest
     {
         var rifle = new GameObject("Sniper");
         Renderer look = rifle.AddComponent<Renderer>();
-        var choice = rifle.AddComponent<ssss>();
+        var choice = rifle.AddComponent<SniperTexture>();
         choice.Texture1 = new Texture();
         choice.Texture2 = new Texture();
 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class ssss : MonoBehaviour {
+public class SniperTexture : MonoBehaviour {
 
     public Texture Texture1;
     public Texture Texture2;
