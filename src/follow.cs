@@ -16,8 +16,7 @@ public class follow : MonoBehaviour
     {
         // Scaling by frame time keeps the speed in units per second, and MoveTowards stops on the
         // target without overshooting.
-        float Speed = speed * Time.deltaTime;
-        transform.position = Vector3.MoveTowards(transform.position, temp.transform.position, Speed);
+        transform.position = Vector3.MoveTowards(transform.position, temp.transform.position, speed * Time.deltaTime);
         Debug.Log("aaaagiaaaa");
     }
 }
