@@ -124,7 +124,7 @@ public class shoot : MonoBehaviour {
 					recOil1.GetComponent<REcoilScript> ().enabled = true;
 					SnipperFire.SetBool ("Reload", false);
 					SnipperFire.SetBool ("dofire", true);
-					Rigidbody hole = Instantiate (projectile, pos.transform.position, pos.transform.rotation) as Rigidbody;
+					Rigidbody hole = Instantiate (projectile, pos.transform.position, pos.transform.rotation);
 					hole.AddForce (pos.transform.forward * speed);
 
 					audio1.Play ();

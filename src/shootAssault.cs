@@ -92,14 +92,12 @@ public class shootAssault : MonoBehaviour {
 					Run = true;
 				recOil1.GetComponent<REcoilScript> ().enabled = true;
 
-				ParticleSystem MuzzleFLRef = GetComponent <ParticleSystem> ();
-
 				SnipperFire.SetBool ("Reload", false);
 				SnipperFire.SetBool ("dofire", true);			
 
 					Rigidbody clone ;
 
-				clone = (Rigidbody) Instantiate (projectile, pos.transform.position, pos.transform.rotation);  
+				clone = Instantiate (projectile, pos.transform.position, pos.transform.rotation);  
 						// The force is added once with the default force mode, so speed sets a
 						// push scaled by the projectile's mass, not a fixed velocity.
 						clone.AddForce (pos.transform.forward * speed);

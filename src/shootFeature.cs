@@ -109,7 +109,7 @@ public class shootFeature : MonoBehaviour {
                         // Hits below are taken from the ray, not from this projectile. AddForce in
                         // its default mode is a force, not an impulse, so the launch speed scales
                         // with speed and drops with the projectile's mass.
-                        Rigidbody fireprojectile = Instantiate (projectile, pos.transform.position, pos.transform.rotation) as Rigidbody;
+                        Rigidbody fireprojectile = Instantiate (projectile, pos.transform.position, pos.transform.rotation);
                         fireprojectile.AddForce (pos.transform.forward * speed);
                         audio1.Play();
                         FireTime = false;

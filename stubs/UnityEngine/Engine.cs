@@ -184,6 +184,4 @@ namespace UnityEngine
             return c;
         }
     }
-
-    public class ParticleSystem : Component { }
 }

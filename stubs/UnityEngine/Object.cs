@@ -48,6 +48,12 @@ namespace UnityEngine
             return original is Component ? map[original] : copy;
         }
 
+        /// <summary>Instantiate for a typed original: the copy comes back as the same type.</summary>
+        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+        {
+            return (T)Instantiate((Object)original, position, rotation);
+        }
+
         static void Remap(MonoBehaviour behaviour, Dictionary<Object, Object> map)
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public
