@@ -124,8 +124,8 @@ public class shoot : MonoBehaviour {
 					recOil1.GetComponent<REcoilScript> ().enabled = true;
 					SnipperFire.SetBool ("Reload", false);
 					SnipperFire.SetBool ("dofire", true);
-					Rigidbody hole = Instantiate (projectile, pos.transform.position, pos.transform.rotation);
-					hole.AddForce (pos.transform.forward * speed);
+					Rigidbody bullet = Instantiate (projectile, pos.transform.position, pos.transform.rotation);
+					bullet.AddForce (pos.transform.forward * speed);
 
 					audio1.Play ();
 
@@ -180,8 +180,8 @@ public class shoot : MonoBehaviour {
 
 
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						// FindGameObjectWithTag returns one object per tag, so each numbered tag
 						// must belong to only one live bird or the wrong one may be damaged. If
 						// the tagged object is gone, GetComponent throws and the rest of this
@@ -230,8 +230,8 @@ public class shoot : MonoBehaviour {
 
 
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird2").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff2").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird2"), 2.5f);
@@ -270,8 +270,8 @@ public class shoot : MonoBehaviour {
 
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird3").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff3").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird3"), 2.5f);
@@ -311,8 +311,8 @@ public class shoot : MonoBehaviour {
 
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird4").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff4").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird4"), 2.5f);
@@ -348,8 +348,8 @@ public class shoot : MonoBehaviour {
 						levels.Deer--;
 
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird5").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff5").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird5"), 2.5f);
@@ -383,8 +383,8 @@ public class shoot : MonoBehaviour {
 						levels.Deer--;
 
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird6").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff6").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird6"), 2.5f);
@@ -419,8 +419,8 @@ public class shoot : MonoBehaviour {
 
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird7").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff7").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird7"), 2.5f);
@@ -454,8 +454,8 @@ public class shoot : MonoBehaviour {
 						}
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird8").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff8").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird8"), 2.5f);
@@ -488,8 +488,8 @@ public class shoot : MonoBehaviour {
 						}
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird9").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff9").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird9"), 2.5f);
@@ -521,8 +521,8 @@ public class shoot : MonoBehaviour {
 						}
 						levels.Deer--;
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						GameObject.FindGameObjectWithTag ("Bird10").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff10").SetActive (false);
 						Destroy (GameObject.FindGameObjectWithTag ("Bird10"), 2.5f);
@@ -542,8 +542,8 @@ public class shoot : MonoBehaviour {
 					// Deer and sets no Kill flag.
 					if (hit.collider.tag == "Wrong1Body") {
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						Wrong1 = true;
 
 						print ("wrong" + Wrong1);
@@ -557,8 +557,8 @@ public class shoot : MonoBehaviour {
 
 					if (hit.collider.tag == "Wrong2Body") {
 
-						GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-						oo.transform.position = hit.point;
+						GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+						splash.transform.position = hit.point;
 						Wrong1 = true;
 
 						print ("wrong" + Wrong1);
@@ -621,8 +621,8 @@ public class shoot : MonoBehaviour {
 			}
 			zo.SetActive (true);
 
-			GameObject oo = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
-			oo.transform.position = hit.point;
+			GameObject splash = Instantiate (Resources.Load ("Prefabs/Splash"), hit.point, Quaternion.identity) as GameObject;
+			splash.transform.position = hit.point;
 			Movement.BloodInstantiate = false;
 		}
 

@@ -167,8 +167,8 @@ public class shootFeature : MonoBehaviour {
 		
 						// Prefabs/Splash must sit under a Resources folder. If the load returns
 						// null, Instantiate throws.
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;
 
 						// FindGameObjectWithTag returns only an active object, or null when no
 						// active object has the tag. Bird1 and Birdoff1 must therefore both be
@@ -218,8 +218,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird2").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff2").SetActive (false);
@@ -264,8 +264,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird3").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff3").SetActive (false);
@@ -310,8 +310,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird4").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff4").SetActive (false);
@@ -356,8 +356,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird5").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff5").SetActive (false);
@@ -402,8 +402,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird6").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff6").SetActive (false);
@@ -448,8 +448,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 								
 								 
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 								
 						GameObject.FindGameObjectWithTag ("Bird7").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff7").SetActive (false);
@@ -492,8 +492,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 						
 						
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 						
 						GameObject.FindGameObjectWithTag ("Bird8").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff8").SetActive (false);
@@ -535,8 +535,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 						
 						
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 						
 						GameObject.FindGameObjectWithTag ("Bird9").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff9").SetActive (false);
@@ -578,8 +578,8 @@ public class shootFeature : MonoBehaviour {
 						levels.Deer -= 1;
 						
 						
-						GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;					 
+						GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;					 
 						
 						GameObject.FindGameObjectWithTag ("Bird10").GetComponent<PathFollowerr> ().Damage (damages);
 						GameObject.FindGameObjectWithTag ("Birdoff10").SetActive (false);
@@ -591,8 +591,8 @@ public class shootFeature : MonoBehaviour {
 					// Wrong targets get the same splash, damage, removal and counter increase.
 					// They set FeatureWrong instead of a kill goal and leave Deer unchanged.
 					if (hit.collider.tag == "Wrong1Body") {
-                        GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;
+                        GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;
 
                         // Stays true until Start runs again.
                         FeatureWrong = true;
@@ -604,8 +604,8 @@ public class shootFeature : MonoBehaviour {
 					}
                      
                     if (hit.collider.tag == "Wrong2Body") {
-                        GameObject verylarge1 = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
-						verylarge1.transform.position = hit.point;
+                        GameObject splash = (GameObject)Instantiate(Resources.Load("Prefabs/Splash"), hit.point, Quaternion.identity);
+						splash.transform.position = hit.point;
 
                         FeatureWrong = true;
                         print("wrong" + FeatureWrong);
