@@ -15,12 +15,12 @@ public class TimerScript : MonoBehaviour
 
     bool IsPanel = false;
 
-    bool cnr = true;
+    bool canShowAd = true;
 
     private void Start()
     {
         Panel.SetActive(false);
-        cnr = true;
+        canShowAd = true;
         // Replaces any Text assigned in the Inspector, so this object needs its own Text
         // component.
         CounterText = GetComponent<Text>();
@@ -52,14 +52,14 @@ public class TimerScript : MonoBehaviour
                 IsPanel = true;
             }
             LevelFailed.SetActive(true);
-            if (cnr)
+            if (canShowAd)
             {
                 AdsManager.Instance.ShowHeyzappadd();
-                cnr = false;
+                canShowAd = false;
             }
         }
-        // The countdown keeps running after a wrong shot, so both failure paths can fire; cnr
-        // makes the ad show only once between them.
+        // The countdown keeps running after a wrong shot, so both failure paths can fire;
+        // canShowAd makes the ad show only once between them.
         timeRemaining -= Time.deltaTime;
         if (timeRemaining > 1f)
         {
@@ -73,10 +73,10 @@ public class TimerScript : MonoBehaviour
         {
             LevelFailed.SetActive(true);
 
-            if (cnr)
+            if (canShowAd)
             {
                 AdsManager.Instance.ShowHeyzappadd();
-                cnr = false;
+                canShowAd = false;
             }
         }
     }
