@@ -22,7 +22,7 @@ public class PathFollowerr : MonoBehaviour
     public static bool ZoomNot;
     private bool Attack;
     private bool WalkRun = true;
-    private float MaxHea = 1;
+    private float PlayerMaxHealth = 1;
     public static float PlayerHealth;
     public static bool kil;
     public static bool Smash;
@@ -38,7 +38,7 @@ public class PathFollowerr : MonoBehaviour
         shootFeature.Run = false;
         CurrentHealth = MaxHealth;
         anim = GetComponent<Animator>();
-        PlayerHealth = MaxHea;
+        PlayerHealth = PlayerMaxHealth;
         kil = false;
         Smash = false;
         MensDeath = false;
