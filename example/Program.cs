@@ -1,4 +1,4 @@
-// The start: plays one level of scene 2 on the engine stand-in as a player would, and prints what the
+// Plays one level of scene 2 on the engine stand-in as a player would, and prints what the
 // screen shows. dotnet run --project example -- BEER LEVEL RIFLE (1-6, 1-5, sniper|assault|feature).
 using System;
 using System.Collections.Generic;
